@@ -507,6 +507,7 @@ namespace SerialTouch1
             this.deleteButton3.TabIndex = 4;
             this.deleteButton3.Text = "删除";
             this.deleteButton3.UseVisualStyleBackColor = true;
+            this.deleteButton3.Click += new System.EventHandler(this.deleteButton3_Click);
             // 
             // deleteButton2
             // 

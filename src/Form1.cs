@@ -131,10 +131,10 @@ namespace SerialTouch1
                 projectPath = npw.projectPath;
                 // Passing null arguments opens the resolution dialog for the new project.
                 resolutionTbtn_Click(null, null);
-                // If the file is newly created here, the stream File.Create returns is not closed
-                // before CreateProjectFile writes the same path.
+                // The stream File.Create returns is closed at once, so CreateProjectFile can write
+                // the same path.
                 if (!File.Exists(npw.projectPath + "/.stproject"))
-                    File.Create(npw.projectPath + "/.stproject");
+                    File.Create(npw.projectPath + "/.stproject").Close();
                 SceneStore.CreateProjectFile(npw.projectPath + "/.stproject", projectName, resolutionWidth, resolutionHeight);
             }
         }
@@ -230,7 +230,8 @@ namespace SerialTouch1
                 // folder path with its trailing separator, for example "C:\p\.stproject" becomes
                 // "C:\p\".
                 projectPath = fileName.Substring(0, fileName.Length - 10);
-                ActiveForm.Text = "SerialTouch 工程——" + projectName;
+                // This form itself: under Mono, ActiveForm is still null right after a dialog closes.
+                Text = "SerialTouch 工程——" + projectName;
                 enableTrue();
                 enableButtonFalse();
 
@@ -384,7 +385,9 @@ namespace SerialTouch1
                     p.pictureBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseMove);
                 }
                 picCount += openPicFileDialog.FileNames.Length;
-                // This appends the whole pic folder listing to paths, not only the new files.
+                // paths is refilled with the whole pic folder listing, as after a delete, so
+                // setR makes one label a picture.
+                paths.Clear();
                 paths.AddRange(Directory.GetFiles(projectPath + @"/pic"));
                 afterAddPicturesEnableTrue();
                 try
@@ -797,6 +800,11 @@ namespace SerialTouch1
             }
         }
 
+        private void deleteButton3_Click(object sender, EventArgs e)
+        {
+            codeTextBox.Text = "";
+        }
+
         private void addBtnTbtn_Click(object sender, EventArgs e)
         {//增加自定义按钮
             AddPictureBox(mainPictureBox);
@@ -984,6 +992,10 @@ namespace SerialTouch1
                     }
                 }
                 codeTextBox.Text = names[2];
+                // codeButton_Click rebuilds the button from these fields, so they take its links.
+                names = getTwoPicName(btnId);
+                toscene = names[0];
+                animation = names[1];
             }
             textBox3.Text = calculateResolution((sender as MyPictureBox).Width, true).ToString();
             textBox2.Text = calculateResolution((sender as MyPictureBox).Height, false).ToString();
@@ -1873,7 +1885,10 @@ namespace SerialTouch1
             {
 
             }
-            Application.Exit();
+            // Application.Exit closes this form again; Mono, unlike .NET, does not guard against
+            // that and would recurse until the stack overflows.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         /// <summary>
