@@ -502,6 +502,8 @@ namespace SerialTouch1
                     return;
                 picNum.Text = newnumber;
                 picLabelName = newnumber;
+                // The file now has the new number, so 删除图片 must delete that one.
+                delPicPath = projectPath + @"/pic/" + newnumber + ".jpg";
                 // The old number's buttons are removed, links to it are renamed, and the current
                 // buttons are stored under the new number, in that order.
                 SceneStore.deleteButton(oldnumber, projectPath + @"/.stproject");

@@ -2,12 +2,23 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace SerialTouch1
 {
     public class PictureTests
     {
+        private static string order(Ui ui)
+        {
+            return string.Join(",", ui.panel.Controls.Cast<Control>().Select(c => c.Name));
+        }
+
+        private static string sortFile(Ui ui)
+        {
+            return File.ReadAllText(ui.projectPath + "/sort.txt").Replace("\r\n", ",").Replace("\n", ",");
+        }
+
         [Fact]
         public void addPicturesScalesAndNumbersThem()
         {
@@ -20,9 +31,91 @@ namespace SerialTouch1
                     using (var b = new Bitmap(ui.projectPath + "/pic/" + n + ".jpg"))
                         Assert.Equal(new Size(320, 240), b.Size);
                 }
-                Assert.Equal(new[] { "0", "1" }, ui.panel.Controls.Cast<Control>().Select(c => c.Name));
-                Assert.Equal("0\n1\n", File.ReadAllText(ui.projectPath + "/sort.txt").Replace("\r", ""));
+                Assert.Equal("0,1", order(ui));
+                Assert.Equal("0,1,", sortFile(ui));
+                ui.addPictures(new Size(100, 80));
+                Assert.Equal("0,1,2", order(ui));
                 Assert.Empty(ui.messages);
+            }
+        }
+
+        [Fact]
+        public void selectShowsPictureAndItsButtons()
+        {
+            using (var ui = Ui.project(2))
+            {
+                ui.select("1");
+                ui.click("addBtnTbtn");
+                ui.select("0");
+                Assert.Empty(ui.get<PictureBox>("mainPictureBox").Controls);
+                ui.select("1");
+                var main = ui.get<PictureBox>("mainPictureBox");
+                Assert.Equal(new Size(320, 240), main.Image.Size);
+                Assert.Single(main.Controls);
+                Assert.Equal("1", ui.get<Label>("picNum").Text);
+                Assert.Equal("320 * 240", ui.get<Label>("fenBianLvLable").Text);
+            }
+        }
+
+        [Fact]
+        public void dragReordersPanelAndSortFile()
+        {
+            using (var ui = Ui.project(3))
+            {
+                PicLabel from = ui.label("0"), to = ui.label("2");
+                Ui.mouse(from.pictureBox1, "MouseDown", 5, 5);
+                Ui.mouse(from.pictureBox1, "MouseUp", to.Left - from.Left + 5, to.Top - from.Top + 5);
+                Assert.Equal("1,2,0", order(ui));
+                Assert.Equal("1,2,0,", sortFile(ui));
+            }
+        }
+
+        [Fact]
+        public void renumberMovesFileSceneAndLinks()
+        {
+            using (var ui = Ui.project(2))
+            {
+                ui.select("1");
+                ui.click("addBtnTbtn");
+                ui.select("0");
+                ui.click("addBtnTbtn");
+                ui.click("saveProjTbtn");
+                // picture 1's button links to 0
+                string xml = ui.stproject.Replace("toscene=\"\"", "toscene=\"0\"");
+                File.WriteAllText(ui.projectPath + "/.stproject", xml);
+
+                PicLabel p = ui.label("0");
+                p.textBox1.Text = "5";
+                Ui.call(p.textBox1, "OnKeyPress", new KeyPressEventArgs('\r'));
+
+                Assert.False(File.Exists(ui.projectPath + "/pic/0.jpg"));
+                Assert.True(File.Exists(ui.projectPath + "/pic/5.jpg"));
+                XElement xe = XElement.Parse(ui.stproject);
+                Assert.Equal(new[] { "1", "5" }, xe.Elements("scene").Select(s => s.Attribute("id").Value).OrderBy(s => s));
+                Assert.Equal("5", xe.Elements("scene").Single(s => s.Attribute("id").Value == "1").Element("button").Attribute("toscene").Value);
+                Assert.Equal("5,1", order(ui));
+                Assert.Equal("5,1,", sortFile(ui));
+                Assert.Equal("修改图片编号成功", ui.messages.Last());
+
+                ui.click("delPicTbtn");
+                Assert.False(File.Exists(ui.projectPath + "/pic/5.jpg"));
+            }
+        }
+
+        [Fact]
+        public void deleteRemovesPictureFileAndScene()
+        {
+            using (var ui = Ui.project(2))
+            {
+                ui.select("1");
+                ui.click("addBtnTbtn");
+                ui.click("saveProjTbtn");
+                ui.click("delPicTbtn");
+                Assert.False(File.Exists(ui.projectPath + "/pic/1.jpg"));
+                Assert.Equal("0", order(ui));
+                Assert.Equal("0,", sortFile(ui));
+                Assert.Empty(XElement.Parse(ui.stproject).Elements("scene"));
+                Assert.Null(ui.get<PictureBox>("mainPictureBox").Image);
             }
         }
     }

@@ -72,7 +72,8 @@ namespace SerialTouch1
             using (var ui = new Ui())
             {
                 ui.newProject("demo", 320, 240);
-                ui.addPictures(new Size(100, 80), new Size(100, 80));
+                ui.addPictures(new Size(100, 80));
+                ui.addPictures(new Size(100, 80));
                 ui.select("0");
                 ui.click("addBtnTbtn");
                 ui.click("saveProjTbtn");
@@ -95,6 +96,8 @@ namespace SerialTouch1
                 Assert.Equal(new Size(640, 480), ui.get<PictureBox>("mainPictureBox").Size);
                 Assert.Equal("640 * 480", ui.get<Label>("fenBianLvLable").Text);
                 Assert.Equal(new[] { "0", "1" }, ui.panel.Controls.Cast<Control>().Select(c => c.Name).OrderBy(n => n));
+                ui.addPictures(new Size(100, 80));
+                Assert.True(File.Exists(ui.projectPath + "/pic/2.jpg"));
             }
         }
 

@@ -69,6 +69,8 @@ namespace SerialTouch1
                 if (f == form || seen.Contains(f) || !f.Visible || !f.IsHandleCreated)
                     continue;
                 seen.Add(f);
+                // A file dialog shows the same form each time.
+                f.VisibleChanged += (s, a) => seen.Remove(f);
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     lock (messages)
@@ -241,10 +243,23 @@ namespace SerialTouch1
                         g.Clear(Color.FromArgb(40 * names.Count, 200, 255 - 60 * names.Count));
                     b.Save(file, ImageFormat.Png);
                 }
-                names.Add("\"" + file + "\"");
+                names.Add(file);
             }
-            answerFile("openPicFileDialog", string.Join(" ", names));
+            // The dialog takes several names quoted, one as it is.
+            answerFile("openPicFileDialog", names.Count == 1 ? names[0] : "\"" + string.Join("\" \"", names) + "\"");
             click("addPicTbtn");
+        }
+
+        /// <summary>
+        /// A new project at 320 x 240 with the given pictures.
+        /// </summary>
+        public static Ui project(int pictures)
+        {
+            var ui = new Ui();
+            ui.newProject("demo", 320, 240);
+            if (pictures > 0)
+                ui.addPictures(Enumerable.Repeat(new Size(100, 80), pictures).ToArray());
+            return ui;
         }
 
         public FlowLayoutPanel panel
