@@ -385,8 +385,8 @@ namespace SerialTouch1
                     p.pictureBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseMove);
                 }
                 picCount += openPicFileDialog.FileNames.Length;
-                // paths is refilled with the whole pic folder listing, as after a delete, so
-                // setR makes one label a picture.
+                // paths is refilled with the pic folder listing, as after a delete, so setR
+                // makes one label per picture.
                 paths.Clear();
                 paths.AddRange(Directory.GetFiles(projectPath + @"/pic"));
                 afterAddPicturesEnableTrue();

@@ -106,39 +106,23 @@ namespace SerialTouch1
             }
         }
 
-        [Fact]
-        public void switchToPicture()
+        [Theory]
+        [InlineData("selectButton1", "toscene", "pictureBox1", "deleteButton1")]
+        [InlineData("selectButton2", "animation", "pictureBox2", "deleteButton2")]
+        public void linkButtonToPicture(string select, string attribute, string shown, string delete)
         {
             using (var ui = project(2))
             {
                 ui.click("addBtnTbtn");
                 press(ui, "0");
-                link(ui, "selectButton1", "1");
-                Assert.Equal("1", savedButton(ui, "0", "0").Attribute("toscene").Value);
+                link(ui, select, "1");
+                Assert.Equal("1", savedButton(ui, "0", "0").Attribute(attribute).Value);
                 ui.select("1");
                 ui.select("0");
                 press(ui, "0");
-                Assert.NotNull(ui.get<PictureBox>("pictureBox1").Image);
-                ui.click("deleteButton1");
-                Assert.Null(ui.get<PictureBox>("pictureBox1").Image);
-            }
-        }
-
-        [Fact]
-        public void animationPicture()
-        {
-            using (var ui = project(3))
-            {
-                ui.click("addBtnTbtn");
-                press(ui, "0");
-                link(ui, "selectButton2", "2");
-                Assert.Equal("2", savedButton(ui, "0", "0").Attribute("animation").Value);
-                ui.select("1");
-                ui.select("0");
-                press(ui, "0");
-                Assert.NotNull(ui.get<PictureBox>("pictureBox2").Image);
-                ui.click("deleteButton2");
-                Assert.Null(ui.get<PictureBox>("pictureBox2").Image);
+                Assert.NotNull(ui.get<PictureBox>(shown).Image);
+                ui.click(delete);
+                Assert.Null(ui.get<PictureBox>(shown).Image);
             }
         }
 
