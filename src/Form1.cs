@@ -129,6 +129,10 @@ namespace SerialTouch1
                 enableButtonFalse();
                 projectName = npw.projectName;
                 projectPath = npw.projectPath;
+                clearEditArea();
+                picPanel.Controls.Clear();
+                paths.Clear();
+                picCount = 0;
                 // Passing null arguments opens the resolution dialog for the new project.
                 resolutionTbtn_Click(null, null);
                 // The stream File.Create returns is closed at once, so CreateProjectFile can write
@@ -205,6 +209,7 @@ namespace SerialTouch1
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 paths.Clear();
+                clearEditArea();
                 var fileName = openFileDialog1.FileName;
                 XElement element = XElement.Load(fileName);
 
@@ -429,10 +434,15 @@ namespace SerialTouch1
         private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
         {
             var flowLayoutPanel = (sender as PictureBox).Parent.Parent as FlowLayoutPanel;
-            var p = new Point((sender as PictureBox).Parent.Location.X + e.X, (sender as PictureBox).Parent.Location.Y + e.Y);
+            // The drop point comes from the pointer: Mono reports e.Y as -1 when the button is
+            // released left of the pressed control.
+            var p = flowLayoutPanel.PointToClient(MousePosition);
             Control c = flowLayoutPanel.GetChildAtPoint(p);
             destinationPl = (PicLabel)c;
             var index = flowLayoutPanel.Controls.GetChildIndex(c, false);
+            // A drop on no label moves the picture to the end, as .NET does for -1; Mono throws.
+            if (index == -1)
+                index = flowLayoutPanel.Controls.Count - 1;
             destinationIdex = index;
             // The dragged label moves to the index of the label under the pointer when the button
             // is released. The new order is then saved to sort.txt.
@@ -463,10 +473,12 @@ namespace SerialTouch1
         private void pl_MouseUp(object sender, MouseEventArgs e)
         {
             var flowLayoutPanel = (sender as PicLabel).Parent as FlowLayoutPanel;
-            var p = new Point((sender as PicLabel).Location.X + e.X, (sender as PicLabel).Location.Y + e.Y);
+            var p = flowLayoutPanel.PointToClient(MousePosition);
             Control c = flowLayoutPanel.GetChildAtPoint(p);
             destinationPl = (PicLabel)c;
             var index = flowLayoutPanel.Controls.GetChildIndex(c, false);
+            if (index == -1)
+                index = flowLayoutPanel.Controls.Count - 1;
             destinationIdex = index;
             flowLayoutPanel.Controls.SetChildIndex(sourcePl, index);
             flowLayoutPanel.Invalidate();
@@ -766,6 +778,10 @@ namespace SerialTouch1
                 pictureBox1.Image.Dispose();
                 pictureBox1.Image = null;
             }
+            // The link goes from the button and the field, so 代码 指定 does not write it back.
+            toscene = null;
+            deleteToscene(btnId);
+            SceneStore.storeButton(picNum.Text, mbs, projectPath + @"/.stproject");
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -800,11 +816,16 @@ namespace SerialTouch1
                 pictureBox2.Image.Dispose();
                 pictureBox2.Image = null;
             }
+            animation = null;
+            deleteAnimation(btnId);
+            SceneStore.storeButton(picNum.Text, mbs, projectPath + @"/.stproject");
         }
 
         private void deleteButton3_Click(object sender, EventArgs e)
         {
             codeTextBox.Text = "";
+            // 指定 with an empty box stores the button without its code.
+            codeButton_Click(sender, e);
         }
 
         private void addBtnTbtn_Click(object sender, EventArgs e)
@@ -1192,6 +1213,25 @@ namespace SerialTouch1
                 pictureBox2.Image = null;
             }
             codeTextBox.Text = "";
+            // The selected button belongs to the picture that is leaving.
+            selectmpb = null;
+        }
+
+        /// <summary>
+        /// Before another project is taken, the previous one's picture, buttons and selection go,
+        /// so none of them is stored into the new project's file.
+        /// </summary>
+        private void clearEditArea()
+        {
+            fromPic();
+            if (mainPictureBox.Image != null)
+            {
+                mainPictureBox.Image.Dispose();
+                mainPictureBox.Image = null;
+            }
+            mbs.Clear();
+            picLabelName = null;
+            picNum.Text = "";
         }
 
         public void initNextPic(string id, string fileName)

@@ -90,7 +90,7 @@ namespace SerialTouch1
         [Fact]
         public void deleteButtonAndReuseItsId()
         {
-            using (var ui = project(1))
+            using (var ui = project(2))
             {
                 ui.click("delBtnTbtn");
                 Assert.Equal("请选择要删除的按钮", ui.messages.Single());
@@ -103,6 +103,16 @@ namespace SerialTouch1
                 // The smallest free id is taken again.
                 ui.click("addBtnTbtn");
                 Assert.NotNull(button(ui, "1"));
+
+                // A selection does not outlive its picture: picture 1's button 0 stays.
+                ui.select("1");
+                ui.click("addBtnTbtn");
+                ui.select("0");
+                press(ui, "0");
+                ui.select("1");
+                ui.click("delBtnTbtn");
+                Assert.Equal("请选择要删除的按钮", ui.messages.Last());
+                Assert.NotNull(savedButton(ui, "1", "0"));
             }
         }
 
@@ -123,6 +133,10 @@ namespace SerialTouch1
                 Assert.NotNull(ui.get<PictureBox>(shown).Image);
                 ui.click(delete);
                 Assert.Null(ui.get<PictureBox>(shown).Image);
+                Assert.Equal("", savedButton(ui, "0", "0").Attribute(attribute).Value);
+                // 代码 指定 does not put the link back.
+                ui.click("codeButton");
+                Assert.Equal("", savedButton(ui, "0", "0").Attribute(attribute).Value);
             }
         }
 
@@ -144,6 +158,8 @@ namespace SerialTouch1
                 Assert.Equal("12,1,2", string.Join(",", new[] { "code", "toscene", "animation" }.Select(a => saved.Attribute(a).Value)));
                 ui.click("deleteButton3");
                 Assert.Equal("", ui.get<TextBox>("codeTextBox").Text);
+                saved = savedButton(ui, "0", "0");
+                Assert.Equal(",1,2", string.Join(",", new[] { "code", "toscene", "animation" }.Select(a => saved.Attribute(a).Value)));
             }
         }
 

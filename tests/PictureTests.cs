@@ -57,16 +57,32 @@ namespace SerialTouch1
             }
         }
 
+        /// <summary>
+        /// Presses a picture and releases it with the pointer at a point of the panel.
+        /// </summary>
+        private static void drag(Ui ui, string number, Point drop)
+        {
+            PictureBox from = ui.label(number).pictureBox1;
+            Ui.mouse(from, "MouseDown", 5, 5);
+            Cursor.Position = ui.panel.PointToScreen(drop);
+            Point e = from.PointToClient(Cursor.Position);
+            Ui.mouse(from, "MouseUp", e.X, e.Y);
+        }
+
         [Fact]
         public void dragReordersPanelAndSortFile()
         {
             using (var ui = Ui.project(3))
             {
-                PicLabel from = ui.label("0"), to = ui.label("2");
-                Ui.mouse(from.pictureBox1, "MouseDown", 5, 5);
-                Ui.mouse(from.pictureBox1, "MouseUp", to.Left - from.Left + 5, to.Top - from.Top + 5);
+                drag(ui, "0", ui.label("2").Location + new Size(5, 5));
                 Assert.Equal("1,2,0", order(ui));
                 Assert.Equal("1,2,0,", sortFile(ui));
+                // Left onto the first picture, then onto no picture, which moves it to the end.
+                drag(ui, "2", ui.label("1").Location + new Size(5, 5));
+                Assert.Equal("2,1,0", order(ui));
+                drag(ui, "2", new Point(ui.panel.Width - 20, ui.label("0").Top + 5));
+                Assert.Equal("1,0,2", order(ui));
+                Assert.Equal("1,0,2,", sortFile(ui));
             }
         }
 

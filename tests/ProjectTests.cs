@@ -102,6 +102,59 @@ namespace SerialTouch1
         }
 
         [Fact]
+        public void newProjectDropsThePreviousOne()
+        {
+            using (var ui = ButtonTests.project(1))
+            {
+                ui.click("addBtnTbtn");
+                ui.click("saveProjTbtn");
+                string old = ui.projectPath, oldXml = ui.stproject;
+                ui.newProject("next", 320, 240);
+                Assert.Equal(oldXml, File.ReadAllText(old + "/.stproject"));
+                XElement xe = XElement.Parse(ui.stproject);
+                Assert.Equal("next", xe.Element("name").Value);
+                Assert.Equal("320", xe.Element("resolution").Attribute("width").Value);
+                Assert.Empty(xe.Elements("scene"));
+                Assert.Empty(Directory.GetFiles(ui.projectPath + "/pic"));
+                Assert.Empty(ui.panel.Controls);
+                Assert.Null(ui.get<PictureBox>("mainPictureBox").Image);
+                Assert.Empty(ui.get<PictureBox>("mainPictureBox").Controls);
+                ui.addPictures(new Size(100, 80));
+                Assert.True(File.Exists(ui.projectPath + "/pic/0.jpg"));
+            }
+        }
+
+        [Fact]
+        public void openProjectDropsThePreviousOne()
+        {
+            string a, b;
+            using (var ui = ButtonTests.project(1))
+            {
+                ui.click("addBtnTbtn");
+                ui.click("saveProjTbtn");
+                a = ui.projectPath;
+            }
+            using (var ui = Ui.project(1))
+                b = ui.projectPath;
+            string bXml = File.ReadAllText(b + "/.stproject");
+            using (var ui = new Ui())
+            {
+                ui.answerFile("openFileDialog1", a + "/.stproject");
+                ui.click("openProjTbtn");
+                ui.select("0");
+                ui.answerFile("openFileDialog1", b + "/.stproject");
+                ui.click("openProjTbtn");
+                var main = ui.get<PictureBox>("mainPictureBox");
+                Assert.Null(main.Image);
+                Assert.Empty(main.Controls);
+                Assert.Equal("", ui.get<Label>("picNum").Text);
+                ui.select("0");
+                Assert.Empty(main.Controls);
+                Assert.Equal(bXml, File.ReadAllText(b + "/.stproject"));
+            }
+        }
+
+        [Fact]
         public void openProjectShowsPicturesInSortOrder()
         {
             string path;
