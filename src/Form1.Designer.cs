@@ -882,12 +882,12 @@ namespace SerialTouch1
             // 
             // openPicFileDialog
             // 
-            this.openPicFileDialog.Filter = "\"Image   Files(*.BMP;*.JPG;*.GIF)|*.BMP;*.JPG;*.GIF|All   files   (*.*)|*.* \"";
+            this.openPicFileDialog.Filter = "Image   Files(*.BMP;*.JPG;*.GIF)|*.BMP;*.JPG;*.GIF|All   files   (*.*)|*.*";
             this.openPicFileDialog.Multiselect = true;
             // 
             // openFileDialog1
             // 
-            this.openFileDialog1.Filter = "\"SerialTouch 工程|*.STPROJECT|All   files   (*.*)|*.* \"";
+            this.openFileDialog1.Filter = "SerialTouch 工程|*.STPROJECT|All   files   (*.*)|*.*";
             // 
             // Form1
             // 

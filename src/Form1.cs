@@ -247,6 +247,12 @@ namespace SerialTouch1
                     fileNames = Directory.GetFiles(projectPath + @"/pic");
                 paths.AddRange(fileNames);
                 picCount = 0;
+                // The previous labels and their pictures are released, not only removed.
+                foreach (PicLabel l in picPanel.Controls.OfType<PicLabel>().ToArray())
+                {
+                    l.pictureBox1.Image.Dispose();
+                    l.Dispose();
+                }
                 picPanel.Controls.Clear();
                 for (int i = 0; i < paths.Count; i++)
                 {
@@ -281,8 +287,8 @@ namespace SerialTouch1
                     p.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseUp);
                     p.pictureBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseMove);
                 }
-                // picCount sets the number given to the next added picture, so it must match the
-                // number of pictures loaded.
+                // picCount sets the number the next added picture starts from; 添加图片 passes over
+                // numbers that are already taken.
                 picCount += paths.Count;
 
                 try
@@ -364,6 +370,10 @@ namespace SerialTouch1
                 {
                     string openFileName = openPicFileDialog.FileNames[i];
                     Console.WriteLine(openFileName);
+                    // picCount counts pictures, not numbers: after a delete, a reopen or a renumber
+                    // a number at or past it may be taken, and that jpg must not be overwritten.
+                    while (File.Exists(projectPath + @"/pic/" + getNumberString(i + picCount) + ".jpg"))
+                        picCount++;
                     Bitmap src = new Bitmap(openFileName);
                     Bitmap destination = new Bitmap(src);
                     src.Dispose();
@@ -632,11 +642,12 @@ namespace SerialTouch1
                     try
                     {
                         // setR rescales and overwrites every jpg in paths, then rebuilds the
-                        // panel. Any error it throws is ignored here.
+                        // panel. An error it throws stops it there and is shown.
                         setR();
                     }
                     catch (Exception ee)
                     {
+                        MessageBox.Show(ee.Message);
                     }
                     // After a rebuild the panel holds one label per path, so picCount is reset to
                     // match.
@@ -707,6 +718,7 @@ namespace SerialTouch1
                 {
                     MessageBox.Show(eeee.Message);
                 }
+                dst.Dispose();
 
 
                 var p = new PicLabel(destination, fn, projectPath);
@@ -1480,6 +1492,18 @@ namespace SerialTouch1
             if (DateTime.Now.Subtract(lastPoint).TotalMilliseconds > 20 * 1000)//20秒内没操作就显示超时
             {
                 timeoutTimer.Stop();
+                // The transfer is given up, so a later picture or bin download can start.
+                isDownLoadPicture = false;
+                isDownLoadBin = false;
+                try
+                {
+                    allPicThread.Abort();
+                    picThread.Abort();
+                }
+                catch (Exception eee)
+                {
+                    Console.WriteLine(eee.Message);
+                }
                 MessageBox.Show("传输超时");
             }
         }
@@ -1749,11 +1773,16 @@ namespace SerialTouch1
         /// </summary>
         public void newProgressThread()
         {
+            // A download started again replaces the endless thread of the earlier one.
+            if (picThread != null)
+                picThread.Abort();
             picThread = new Thread(SleepT);
             picThread.Start();
         }
         public void newProgressThread2()
         {
+            if (allPicThread != null)
+                allPicThread.Abort();
             allPicThread = new Thread(SleepT2);
             allPicThread.Start();
         }
@@ -1767,11 +1796,12 @@ namespace SerialTouch1
 
         #endregion
 
-        // The method which fires the Event
+        // The method which fires the Event. The serial port calls it on its own thread, and the
+        // handlers change controls, so they run on the UI thread.
         private void downloadPicture()
         {
             if (downLoadCompleted != null)
-                downLoadCompleted(this, new EventArgs());
+                BeginInvoke(downLoadCompleted, this, new EventArgs());
         }
         /// <summary>
         /// This polls sendi every 100 ms to show progress on the current picture. For example, 3 of
@@ -1877,11 +1907,13 @@ namespace SerialTouch1
                     return;
                 }
                 // The picture number is sent as a single byte in the command, so only 0 to 255
-                // fit. A number out of range is skipped by advancing downLoadNum without sending.
+                // fit. A number out of range is skipped by advancing downLoadNum without sending,
+                // and the next picture, or the end of the run, follows at once.
                 if (permitNames[downLoadNum] < 0 || permitNames[downLoadNum] > 255)//这里估计图片数量是限制255吧
                 {
                     MessageBox.Show("编号不在规定范围内");
                     downLoadNum++;
+                    downLoadThread(sender, e);
                     return;
                 }
 
@@ -1918,10 +1950,11 @@ namespace SerialTouch1
         {
             try
             {
-                // The panel order is saved on close. An error in saving or in stopping the thread
+                // The panel order is saved on close. An error in saving or in stopping the threads
                 // is ignored, and the application still exits.
                 storePicSortFile();
                 allPicThread.Abort();
+                picThread.Abort();
             }
             catch (Exception ee)
             {

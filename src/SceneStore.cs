@@ -335,58 +335,65 @@ namespace SerialTouch1
             if (File.Exists(fileName1)) File.Delete(fileName1);
 
             FileStream fs = new FileStream(fileName1, FileMode.Append, FileAccess.Write);
-            if (!File.Exists(fileName))
+            // The stream is closed even when a value does not convert, so the file stays free.
+            try
             {
-                fs.Close();
-                return;
-            }
-            XElement xe = XElement.Load(fileName);
-            IEnumerable<XElement> es = from r in xe.Descendants("scene")
-                                       select r;
-            foreach (XElement e in es)
-            {
-                string id = e.Attribute("id").Value;
-                byte[] cc = getCodeByte(id);
-
-                IEnumerable<XElement> es1 = from r in e.Descendants("button")
-                                            select r;
-                // Each button becomes one 16-byte record: scene 2, top-left 4, bottom-right 4,
-                // toscene 2, animation 2, code 2. The same size is assumed by getDownLoadBin.
-                foreach (XElement e1 in es1)
+                if (!File.Exists(fileName))
                 {
-                    //write scene;
-                    fs.Write(cc, 0, cc.Length);
+                    fs.Close();
+                    return;
+                }
+                XElement xe = XElement.Load(fileName);
+                IEnumerable<XElement> es = from r in xe.Descendants("scene")
+                                           select r;
+                foreach (XElement e in es)
+                {
+                    string id = e.Attribute("id").Value;
+                    byte[] cc = getCodeByte(id);
 
-                    //left;
-                    short x = Convert.ToInt16(e1.Attribute("x").Value);
-                    short y = Convert.ToInt16(e1.Attribute("y").Value);
-                    byte[] left = getXY(x,y);
-                    fs.Write(left, 0, left.Length);
+                    IEnumerable<XElement> es1 = from r in e.Descendants("button")
+                                                select r;
+                    // Each button becomes one 16-byte record: scene 2, top-left 4, bottom-right 4,
+                    // toscene 2, animation 2, code 2. The same size is assumed by getDownLoadBin.
+                    foreach (XElement e1 in es1)
+                    {
+                        //write scene;
+                        fs.Write(cc, 0, cc.Length);
 
-                    //right;
-                    short w = Convert.ToInt16(e1.Attribute("width").Value);
-                    short h = Convert.ToInt16(e1.Attribute("height").Value);
-                    // The device gets corners, not a size. For example, x=10 and w=50 give a right
-                    // edge of 60. The sum is cast back to short, so it wraps past 32767.
-                    byte[] right = getXY((short)(x + w), (short)(y + h));
-                    fs.Write(right, 0, right.Length);
+                        //left;
+                        short x = Convert.ToInt16(e1.Attribute("x").Value);
+                        short y = Convert.ToInt16(e1.Attribute("y").Value);
+                        byte[] left = getXY(x,y);
+                        fs.Write(left, 0, left.Length);
 
-                    //toscene;
-                    string toscene = e1.Attribute("toscene").Value;
-                    byte[] cct = getCodeByte(toscene);
-                    fs.Write(cct, 0, cct.Length);
+                        //right;
+                        short w = Convert.ToInt16(e1.Attribute("width").Value);
+                        short h = Convert.ToInt16(e1.Attribute("height").Value);
+                        // The device gets corners, not a size. For example, x=10 and w=50 give a right
+                        // edge of 60. The sum is cast back to short, so it wraps past 32767.
+                        byte[] right = getXY((short)(x + w), (short)(y + h));
+                        fs.Write(right, 0, right.Length);
 
-                    //animation;
-                    string animation = e1.Attribute("animation").Value;
-                    byte[] fft = getCodeByte(animation);
-                    fs.Write(fft, 0, fft.Length);
-                    //code
-                    string code = e1.Attribute("code").Value;
-                    byte[] tt = getCodeByte(code);
-                    fs.Write(tt, 0, tt.Length);
+                        //toscene;
+                        string toscene = e1.Attribute("toscene").Value;
+                        byte[] cct = getCodeByte(toscene);
+                        fs.Write(cct, 0, cct.Length);
+
+                        //animation;
+                        string animation = e1.Attribute("animation").Value;
+                        byte[] fft = getCodeByte(animation);
+                        fs.Write(fft, 0, fft.Length);
+                        //code
+                        string code = e1.Attribute("code").Value;
+                        byte[] tt = getCodeByte(code);
+                        fs.Write(tt, 0, tt.Length);
+                    }
                 }
             }
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
         }
         public static byte[] getBin(string binname, string projectPath)
         {
@@ -465,7 +472,8 @@ namespace SerialTouch1
         }
         /// <summary>
         /// Spaces are stripped first, so "1 2" encodes as 12. An empty value encodes as FF FF. Text
-        /// that is not a number in the short range returns null instead of two bytes.
+        /// that is not a number in the short range throws, naming the text, so the export stops
+        /// with a message.
         /// </summary>
         public static byte[] getCodeByte(string codeString)
         {
@@ -484,7 +492,7 @@ namespace SerialTouch1
                 }
                 catch (Exception)
                 {
-                    return null;
+                    throw new FormatException("“" + codeString + "”不是-32768到32767的整数");
                 }
                 byte[] ss = BitConverter.GetBytes(s);
                 byte[] sss = new byte[2];

@@ -36,6 +36,16 @@ namespace SerialTouch1
                 ui.addPictures(new Size(100, 80));
                 Assert.Equal("0,1,2", order(ui));
                 Assert.Empty(ui.messages);
+
+                // After a delete and a reopen the next picture passes over the number 2 in use.
+                ui.select("1");
+                ui.click("delPicTbtn");
+                byte[] two = File.ReadAllBytes(ui.projectPath + "/pic/2.jpg");
+                ui.answerFile("openFileDialog1", ui.projectPath + "/.stproject");
+                ui.click("openProjTbtn");
+                ui.addPictures(new Size(100, 80));
+                Assert.Equal("0,2,3", order(ui));
+                Assert.Equal(two, File.ReadAllBytes(ui.projectPath + "/pic/2.jpg"));
             }
         }
 

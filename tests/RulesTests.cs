@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using Xunit;
@@ -29,7 +30,7 @@ namespace SerialTouch1
             Assert.Equal(new byte[] { 1, 2 }, SceneStore.getCodeByte("258"));
             Assert.Equal(new byte[] { 0, 12 }, SceneStore.getCodeByte(" 1 2"));
             Assert.Equal(new byte[] { 0xff, 0xff }, SceneStore.getCodeByte(""));
-            Assert.Null(SceneStore.getCodeByte("x"));
+            Assert.Throws<FormatException>(() => SceneStore.getCodeByte("x"));
             Assert.Equal(new byte[] { 1, 0x2c, 0, 1 }, SceneStore.getXY(300, 1));
         }
 

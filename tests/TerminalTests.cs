@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -81,6 +84,8 @@ namespace SerialTouch1
                 ui.click("picDownloadButton");
                 Assert.Equal("串口未打开！", ui.messages.Single());
                 openPort(ui);
+                var threads = new List<int>();
+                ui.form.downLoadCompleted += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
                 ui.panel.Controls.SetChildIndex(ui.label("2"), 0);
                 ui.click("picDownloadButton");
                 Assert.Equal("图片编号：2", ui.get<Label>("labelpicNum").Text);
@@ -100,6 +105,28 @@ namespace SerialTouch1
                 }
                 Assert.Equal(new[] { "pic0.bin", "pic1.bin", "pic2.bin" }, Directory.GetFiles(records).Select(Path.GetFileName).OrderBy(f => f));
                 Assert.Equal(2, ui.messages.Count);
+                // Each picture's end is handled on the UI thread, which owns the controls.
+                Assert.NotEmpty(threads);
+                Assert.All(threads, t => Assert.Equal(Thread.CurrentThread.ManagedThreadId, t));
+
+                // A number that does not fit the command's byte is skipped, and the run goes on.
+                PicLabel p = ui.label("0");
+                p.textBox1.Text = "300";
+                Ui.call(p.textBox1, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Directory.Delete(records, true);
+                ui.click("picDownloadButton");
+                ui.waitMessage("编号不在规定范围内");
+                ui.pump(() => !ui.get<bool>("isDownLoadPicture"));
+                Assert.Equal(new[] { "pic1.bin", "pic2.bin" }, Directory.GetFiles(records).Select(Path.GetFileName).OrderBy(f => f));
+
+                // A terminal that stops answering: after 20 seconds the run is given up.
+                object port = ui.get<object>("serialPort1");
+                port.GetType().GetField("DataReceived", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(port, null);
+                ui.click("picDownloadButton");
+                typeof(Form1).GetField("lastPoint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ui.form, DateTime.Now.AddSeconds(-21));
+                ui.waitMessage("传输超时");
+                Assert.False(ui.get<bool>("isDownLoadPicture"));
+                ui.pump(() => !ui.get<Thread>("picThread").IsAlive && !ui.get<Thread>("allPicThread").IsAlive);
             }
         }
 
@@ -130,6 +157,12 @@ namespace SerialTouch1
                     0, 1, 0, 50, 0, 50, 0, 150, 0, 100, 0xff, 0xff, 0xff, 0xff, 1, 2,
                     0, 0, 0, 50, 0, 50, 0, 150, 0, 100, 0, 1, 0xff, 0xff, 0xff, 0xff,
                 }, bin);
+
+                // A code that is no number stops the export with a message naming it.
+                ui.get<TextBox>("codeTextBox").Text = "12a";
+                ui.click("codeButton");
+                generate(ui, "binButton");
+                Assert.Equal("“12a”不是-32768到32767的整数", ui.messages.Last());
             }
         }
 
