@@ -130,7 +130,7 @@ namespace SerialTouch1
                 projectName = npw.projectName;
                 projectPath = npw.projectPath;
                 clearEditArea();
-                picPanel.Controls.Clear();
+                clearPicPanel();
                 paths.Clear();
                 picCount = 0;
                 // Passing null arguments opens the resolution dialog for the new project.
@@ -247,13 +247,7 @@ namespace SerialTouch1
                     fileNames = Directory.GetFiles(projectPath + @"/pic");
                 paths.AddRange(fileNames);
                 picCount = 0;
-                // The previous labels and their pictures are released, not only removed.
-                foreach (PicLabel l in picPanel.Controls.OfType<PicLabel>().ToArray())
-                {
-                    l.pictureBox1.Image.Dispose();
-                    l.Dispose();
-                }
-                picPanel.Controls.Clear();
+                clearPicPanel();
                 for (int i = 0; i < paths.Count; i++)
                 {
                     var path = paths[i];
@@ -638,7 +632,7 @@ namespace SerialTouch1
                         pictureBox2.Image.Dispose();
                         pictureBox2.Image = null;
                     }
-                    picPanel.Controls.Clear();
+                    clearPicPanel();
                     try
                     {
                         // setR rescales and overwrites every jpg in paths, then rebuilds the
@@ -1244,6 +1238,20 @@ namespace SerialTouch1
             mbs.Clear();
             picLabelName = null;
             picNum.Text = "";
+        }
+
+        /// <summary>
+        /// The labels and their pictures are released, not only removed, before the panel is
+        /// refilled.
+        /// </summary>
+        private void clearPicPanel()
+        {
+            foreach (PicLabel l in picPanel.Controls.OfType<PicLabel>().ToArray())
+            {
+                l.pictureBox1.Image.Dispose();
+                l.Dispose();
+            }
+            picPanel.Controls.Clear();
         }
 
         public void initNextPic(string id, string fileName)
