@@ -213,7 +213,7 @@ namespace SerialTouch1
             this.newProjTbtn.Name = "newProjTbtn";
             this.newProjTbtn.Size = new System.Drawing.Size(70, 70);
             this.newProjTbtn.Text = "新建工程";
-            this.newProjTbtn.Click += new System.EventHandler(this.newProjTbtn_Click_1);
+            this.newProjTbtn.Click += new System.EventHandler(this.newProjTbtn_Click);
             // 
             // openProjTbtn
             // 
@@ -517,7 +517,7 @@ namespace SerialTouch1
             this.deleteButton2.TabIndex = 4;
             this.deleteButton2.Text = "删除";
             this.deleteButton2.UseVisualStyleBackColor = true;
-            this.deleteButton2.Click += new System.EventHandler(this.button4_Click);
+            this.deleteButton2.Click += new System.EventHandler(this.deleteButton2_Click);
             // 
             // deleteButton1
             // 
@@ -527,7 +527,7 @@ namespace SerialTouch1
             this.deleteButton1.TabIndex = 4;
             this.deleteButton1.Text = "删除";
             this.deleteButton1.UseVisualStyleBackColor = true;
-            this.deleteButton1.Click += new System.EventHandler(this.button2_Click);
+            this.deleteButton1.Click += new System.EventHandler(this.deleteButton1_Click);
             // 
             // codeButton
             // 
@@ -547,7 +547,7 @@ namespace SerialTouch1
             this.selectButton2.TabIndex = 4;
             this.selectButton2.Text = "指定";
             this.selectButton2.UseVisualStyleBackColor = true;
-            this.selectButton2.Click += new System.EventHandler(this.button3_Click);
+            this.selectButton2.Click += new System.EventHandler(this.selectButton2_Click);
             // 
             // selectButton1
             // 
@@ -557,7 +557,7 @@ namespace SerialTouch1
             this.selectButton1.TabIndex = 4;
             this.selectButton1.Text = "指定";
             this.selectButton1.UseVisualStyleBackColor = true;
-            this.selectButton1.Click += new System.EventHandler(this.button1_Click_1);
+            this.selectButton1.Click += new System.EventHandler(this.selectButton1_Click);
             // 
             // pictureBox2
             // 

@@ -738,7 +738,7 @@ namespace SerialTouch1
 
         #endregion
 
-        private void newProjTbtn_Click_1(object sender, EventArgs e)
+        private void newProjTbtn_Click(object sender, EventArgs e)
         {//新建工程
             newProj();
         }
@@ -748,7 +748,7 @@ namespace SerialTouch1
             openProj();
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void selectButton1_Click(object sender, EventArgs e)
         {//找到切换按钮链接的界面
             paths.Clear();
             var fileNames = SortFileNames();
@@ -777,7 +777,7 @@ namespace SerialTouch1
         }
 
 
-        private void button2_Click(object sender, EventArgs e)
+        private void deleteButton1_Click(object sender, EventArgs e)
         {//切换图片删除按钮
             if (pictureBox1.Image != null)
             {
@@ -790,7 +790,7 @@ namespace SerialTouch1
             SceneStore.storeButton(picNum.Text, mbs, projectPath + @"/.stproject");
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void selectButton2_Click(object sender, EventArgs e)
         {//选择双击可以到达动画效果按钮
             paths.Clear();
             var fileNames = SortFileNames();
@@ -815,7 +815,7 @@ namespace SerialTouch1
                 }
             }
         }
-        private void button4_Click(object sender, EventArgs e)
+        private void deleteButton2_Click(object sender, EventArgs e)
         {
             if (pictureBox2.Image != null)
             {
