@@ -1361,7 +1361,7 @@ namespace SerialTouch1
             initTimer();
             // downLoadCompleted must be wired before any transfer, or the download chain stops
             // after the first picture.
-            downLoadCompleted += new downLoadHandle(downLoadThread);
+            downLoadCompleted += new downLoadHandle(downLoadNext);
         }
 
         /// <summary>
@@ -1536,7 +1536,7 @@ namespace SerialTouch1
             isDownLoadPicture = true;
             // This direct call sends the first picture's command. The rest follow through
             // downLoadCompleted.
-            downLoadThread(null, null);
+            downLoadNext(null, null);
             timeoutTimer.Start();
             newProgressThread();
             newProgressThread2();
@@ -1718,10 +1718,10 @@ namespace SerialTouch1
                                 canSendMasses = false;
                                 Thread.Sleep(1000);
                                 sendi = 0;
-                                // This raises downLoadCompleted, which calls downLoadThread. That
+                                // This raises downLoadCompleted, which calls downLoadNext. That
                                 // starts the next picture, ends the picture run, or reports the
                                 // bin file as done.
-                                downloadPicture();
+                                onDownLoadCompleted();
                             }
                         }
                     }
@@ -1739,10 +1739,7 @@ namespace SerialTouch1
             }
         }
 
-        /// <summary>
-        /// 开启发送数据子线程
-        /// </summary>
-        #region 
+        #region 开启发送数据子线程
 
         private delegate void SetPos(int ipos);
 
@@ -1750,11 +1747,11 @@ namespace SerialTouch1
         /// The progress bars belong to the UI thread. Calls from the progress threads are passed
         /// across with Invoke.
         /// </summary>
-        private void SetTextMessage(int ipos)
+        private void setProgress(int ipos)
         {
             if (this.InvokeRequired)
             {
-                SetPos setpos = new SetPos(SetTextMessage);
+                SetPos setpos = new SetPos(setProgress);
                 Invoke(setpos, new object[] { ipos });
             }
             else
@@ -1764,11 +1761,11 @@ namespace SerialTouch1
         }
         private delegate void SetPos2(int ipos);
 
-        private void SetTextMessage2(int ipos)
+        private void setProgress2(int ipos)
         {
             if (this.InvokeRequired)
             {
-                SetPos2 setpos = new SetPos2(SetTextMessage2);
+                SetPos2 setpos = new SetPos2(setProgress2);
                 Invoke(setpos, new object[] { ipos });
             }
             else
@@ -1784,14 +1781,14 @@ namespace SerialTouch1
             // A download started again replaces the endless thread of the earlier one.
             if (picThread != null)
                 picThread.Abort();
-            picThread = new Thread(SleepT);
+            picThread = new Thread(pollProgress);
             picThread.Start();
         }
         public void newProgressThread2()
         {
             if (allPicThread != null)
                 allPicThread.Abort();
-            allPicThread = new Thread(SleepT2);
+            allPicThread = new Thread(pollProgress2);
             allPicThread.Start();
         }
 
@@ -1806,7 +1803,7 @@ namespace SerialTouch1
 
         // The method which fires the Event. The serial port calls it on its own thread, and the
         // handlers change controls, so they run on the UI thread.
-        private void downloadPicture()
+        private void onDownLoadCompleted()
         {
             if (downLoadCompleted != null)
                 BeginInvoke(downLoadCompleted, this, new EventArgs());
@@ -1815,14 +1812,14 @@ namespace SerialTouch1
         /// This polls sendi every 100 ms to show progress on the current picture. For example, 3 of
         /// 10 packets gives 30. It runs until the thread is aborted or an exception ends the loop.
         /// </summary>
-        public void SleepT()
+        public void pollProgress()
         {
             while (true)
             {
                 try
                 {
                     Thread.Sleep(100);
-                    SetTextMessage(100 * sendi / picDataMasses.Count);
+                    setProgress(100 * sendi / picDataMasses.Count);
                 }
                 catch (Exception ee)
                 {
@@ -1836,7 +1833,7 @@ namespace SerialTouch1
         /// example, sendi 3 of 10 packets with 4 pictures gives 100 * 3 / 10 / 4 = 7 with integer
         /// division, plus 25 already done, for 32.
         /// </summary>
-        public void SleepT2()
+        public void pollProgress2()
         {
             while (true)
             {
@@ -1850,7 +1847,7 @@ namespace SerialTouch1
                     if (sendi != picDataMasses.Count)
                         value = 100 * sendi / picDataMasses.Count / allPictureNum + progressBalValue;
                     else value = progressBalValue;
-                        SetTextMessage2(value);
+                        setProgress2(value);
                 }
                 catch (Exception ee)
                 {
@@ -1872,16 +1869,16 @@ namespace SerialTouch1
         /// <summary>
         /// 点击两次下载按钮都只下载当前界面pl
         /// </summary>
-        public void downLoadThread(object sender, EventArgs e)
+        public void downLoadNext(object sender, EventArgs e)
         {
             if (isDownLoadPicture)
             {
                 string[] origPicsNames = getDownLoadPictureName();
                 //编号数组，num组下来的数组
-                short[] permitNames = PicFactory.getDownLoadPictureNum(origPicsNames);//你导完之后按下载的逐次给图片编号
+                short[] picNumbers = PicFactory.getDownLoadPictureNum(origPicsNames);//你导完之后按下载的逐次给图片编号
                 // Picture numbers come from PicFactory.getDownLoadPictureNum in the same order as
                 // the panel. Their count is the total the progress math divides by.
-                allPictureNum = permitNames.Length;
+                allPictureNum = picNumbers.Length;
                 // Once every picture is sent, the progress display is reset, both progress threads
                 // are stopped and the timer is halted.
                 if (downLoadNum >= allPictureNum)
@@ -1917,11 +1914,11 @@ namespace SerialTouch1
                 // The picture number is sent as a single byte in the command, so only 0 to 255
                 // fit. A number out of range is skipped by advancing downLoadNum without sending,
                 // and the next picture, or the end of the run, follows at once.
-                if (permitNames[downLoadNum] < 0 || permitNames[downLoadNum] > 255)//这里估计图片数量是限制255吧
+                if (picNumbers[downLoadNum] < 0 || picNumbers[downLoadNum] > 255)//这里估计图片数量是限制255吧
                 {
                     MessageBox.Show("编号不在规定范围内");
                     downLoadNum++;
-                    downLoadThread(sender, e);
+                    downLoadNext(sender, e);
                     return;
                 }
 
@@ -1939,10 +1936,10 @@ namespace SerialTouch1
                 lastPoint = DateTime.Now;
                 byte[] handShake = { 0xaa, 0xf7, 0x00, 0xcc, 0x33, 0xc3, 0x3c };
                 //当前下载的图片编号
-                handShake[2] = (byte)permitNames[downLoadNum];
+                handShake[2] = (byte)picNumbers[downLoadNum];
                 sendCmd(handShake);
-                labelpicNum.Text = "图片编号：" + permitNames[downLoadNum];
-                progressLabel.Text = (downLoadNum + 1) + "/" + permitNames.Length;
+                labelpicNum.Text = "图片编号：" + picNumbers[downLoadNum];
+                progressLabel.Text = (downLoadNum + 1) + "/" + picNumbers.Length;
             }
             // The bin transfer reaches this point only through downLoadCompleted after its last
             // packet, so arriving here means it is complete.
