@@ -986,7 +986,7 @@ namespace SerialTouch1
             // missing image file clears that link on the button.
             if (mbs.Count > 0)
             {
-                var names = getTwoPicName(btnId);
+                var names = getButtonSettings(btnId);
                 if (names[0] != "" && names[0] != null)
                 {
                     try
@@ -1022,7 +1022,7 @@ namespace SerialTouch1
                 }
                 codeTextBox.Text = names[2];
                 // codeButton_Click rebuilds the button from these fields, so they take its links.
-                names = getTwoPicName(btnId);
+                names = getButtonSettings(btnId);
                 toscene = names[0];
                 animation = names[1];
             }
@@ -1055,11 +1055,11 @@ namespace SerialTouch1
             }
         }
         /// <summary>
-        /// 返回两个图片编号
+        /// 返回按钮的切换图片编号、动画图片编号和代码
         /// </summary>
         /// <param name="buttonId"></param>
         /// <returns></returns>
-        public string[] getTwoPicName(string buttonId)
+        public string[] getButtonSettings(string buttonId)
         {
             // If no button matches, every element stays null.
             var names = new string[3];
