@@ -498,9 +498,9 @@ namespace SerialTouch1
 
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, backspace (8) and Enter (13) get through to the number box. Enter
+            // Only digits, backspace and Enter get through to the number box. Enter
             // applies the new number.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)8 || e.KeyChar == (char)13)   //数字与退格
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)Keys.Back || e.KeyChar == (char)Keys.Enter)   //数字与退格
             {
                 e.Handled = false;
             }
@@ -508,7 +508,7 @@ namespace SerialTouch1
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 //修改前原来的编号
                 string oldnumber = picNum.Text;
@@ -654,8 +654,6 @@ namespace SerialTouch1
 
                         if (picLabelName != null && picLabelName != "")
                         {
-                            Control c = new Control();
-                            c.Name = picLabelName;
                             enableButtonFalse();
                             fromPic();
                             initNextPic(picLabelName, projectPath + @"/.stproject");
@@ -1572,7 +1570,7 @@ namespace SerialTouch1
             try
             {
                 serialPort1.PortName = portComboBox.SelectedItem.ToString();
-                serialPort1.BaudRate = Convert.ToInt32(comboBox2.Text.ToString());
+                serialPort1.BaudRate = Convert.ToInt32(comboBox2.Text);
                 if (!serialPort1.IsOpen)
                 {
 
@@ -1635,8 +1633,7 @@ namespace SerialTouch1
             {
                 if (SerialPort.GetPortNames().Count() != 0)
                 {
-                    string[] ports;
-                    ports = SerialPort.GetPortNames();
+                    string[] ports = SerialPort.GetPortNames();
                     for (int i = 0; i < ports.Length; i++)
                     {
                         portComboBox.Items.Add(ports[i]);
@@ -1682,7 +1679,7 @@ namespace SerialTouch1
                 // byte alone decides the reply.
                 for (int i = 0; i <= bytes - 1; i++)
                 {
-                    datain = (short)serialPort1.ReadByte();
+                    datain = serialPort1.ReadByte();
                 }
                 // A reply of 127 starts a transfer. Packet 0 goes out at once and sendi moves to
                 // 1, so the next reply of 1 sends packet 1.
@@ -1756,7 +1753,7 @@ namespace SerialTouch1
             }
             else
             {
-                progressBar1.Value = Convert.ToInt32(ipos);
+                progressBar1.Value = ipos;
             }
         }
         private delegate void SetPos2(int ipos);
@@ -1770,7 +1767,7 @@ namespace SerialTouch1
             }
             else
             {
-                progressBar2.Value = Convert.ToInt32(ipos);
+                progressBar2.Value = ipos;
             }
         }
         /// <summary>
@@ -1847,7 +1844,7 @@ namespace SerialTouch1
                     if (sendi != picDataMasses.Count)
                         value = 100 * sendi / picDataMasses.Count / allPictureNum + progressBalValue;
                     else value = progressBalValue;
-                        setProgress2(value);
+                    setProgress2(value);
                 }
                 catch (Exception ee)
                 {

@@ -26,7 +26,7 @@ namespace SerialTouch1
 
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)13 || textBox1.Text == "" || textBox1.Text == Name)
+            if (e.KeyChar != (char)Keys.Enter || textBox1.Text == "" || textBox1.Text == Name)
                 return;
             try
             {
