@@ -53,10 +53,9 @@ namespace SerialTouch1
         /// </summary>
         public static void storeButton(string id, List<MoveButton> mbs, string fileName)
         {
-            string _id = id;
             XElement xe = XElement.Load(fileName);
             var es = from scenes in xe.Descendants("scene")
-                     where scenes.Attribute("id").Value == _id
+                     where scenes.Attribute("id").Value == id
                      select scenes;
             es.Remove();
             if (mbs.Count == 0)
@@ -65,8 +64,7 @@ namespace SerialTouch1
             }
             else
             {
-                XElement xmlScene = null;
-                xmlScene = new XElement("scene", new XAttribute("id", _id));
+                XElement xmlScene = new XElement("scene", new XAttribute("id", id));
                 for (int i = 0; i < mbs.Count; i++)
                 {
 
@@ -106,10 +104,9 @@ namespace SerialTouch1
         public static List<MoveButton> readButton(string id, string fileName)
         {
 
-            string _id = id;
             XElement xe = XElement.Load(fileName);
             IEnumerable<XElement> es = from scenes in xe.Descendants("scene")
-                                       where scenes.Attribute("id").Value == _id
+                                       where scenes.Attribute("id").Value == id
                                        select scenes;
             List<MoveButton> mb = new List<MoveButton>();
             foreach (XElement xm in es)
@@ -172,17 +169,15 @@ namespace SerialTouch1
         /// </summary>
         public static void updateButton(string id, List<MoveButton> mbs, string fileName)
         {
-            string _id = id;
             XElement xe = XElement.Load(fileName);
             // The file has already been loaded by this point, but nothing is written on this path.
             if (mbs.Count <= 0) return;
             var es = from scenes in xe.Descendants("scene")
-                     where scenes.Attribute("id").Value == _id
+                     where scenes.Attribute("id").Value == id
                      select scenes;
             es.Remove();//先删除匹配的子元素 
 
-            XElement xmlScene = null;
-            xmlScene = new XElement("scene", new XAttribute("id", _id));
+            XElement xmlScene = new XElement("scene", new XAttribute("id", id));
             for (int i = 0; i < mbs.Count; i++)
             {
                 xmlScene.Add(new XElement("button",
@@ -237,10 +232,9 @@ namespace SerialTouch1
         /// </summary>
         public static void deleteButton(string id, string fileName)
         {
-            string _id = id;
             XElement xe = XElement.Load(fileName);
             var es = from scenes in xe.Descendants("scene")
-                     where scenes.Attribute("id").Value == _id
+                     where scenes.Attribute("id").Value == id
                      select scenes;
             es.Remove();
 
@@ -252,25 +246,22 @@ namespace SerialTouch1
         /// </summary>
         public static void changTosceneNameAndanimationName(string id, string fileName,string newId)
         {
-            string _id = id;
             XElement xe = XElement.Load(fileName);
             var es = from s in xe.Descendants("scene")
                      select s;
             var bs = from b in es.Descendants("button")
-                     where b.Attribute("toscene").Value == _id
+                     where b.Attribute("toscene").Value == id
                      select b;
             var cs = from b in es.Descendants("button")
-                     where b.Attribute("animation").Value == _id
+                     where b.Attribute("animation").Value == id
                      select b;
             foreach (XElement e in bs)
             {
-                XElement ee = e as XElement;
-                ee.SetAttributeValue("toscene", newId);
+                e.SetAttributeValue("toscene", newId);
             }
             foreach (XElement e in cs)
             {
-                XElement ee = e as XElement;
-                ee.SetAttributeValue("animation", newId);
+                e.SetAttributeValue("animation", newId);
             }
             xe.Save(fileName);
         }
@@ -331,10 +322,10 @@ namespace SerialTouch1
             // The previous export is deleted first because the stream below opens in Append mode,
             // which would otherwise add to the old table. If the project file is missing, an empty
             // .bin file is left behind.
-            string fileName1 = projectPath + "/" + binname + ".bin";
-            if (File.Exists(fileName1)) File.Delete(fileName1);
+            string binFileName = projectPath + "/" + binname + ".bin";
+            if (File.Exists(binFileName)) File.Delete(binFileName);
 
-            FileStream fs = new FileStream(fileName1, FileMode.Append, FileAccess.Write);
+            FileStream fs = new FileStream(binFileName, FileMode.Append, FileAccess.Write);
             // The stream is closed even when a value does not convert, so the file stays free.
             try
             {
@@ -349,7 +340,7 @@ namespace SerialTouch1
                 foreach (XElement e in es)
                 {
                     string id = e.Attribute("id").Value;
-                    byte[] cc = getCodeByte(id);
+                    byte[] sceneBytes = getCodeByte(id);
 
                     IEnumerable<XElement> es1 = from r in e.Descendants("button")
                                                 select r;
@@ -358,7 +349,7 @@ namespace SerialTouch1
                     foreach (XElement e1 in es1)
                     {
                         //write scene;
-                        fs.Write(cc, 0, cc.Length);
+                        fs.Write(sceneBytes, 0, sceneBytes.Length);
 
                         //left;
                         short x = Convert.ToInt16(e1.Attribute("x").Value);
@@ -376,17 +367,17 @@ namespace SerialTouch1
 
                         //toscene;
                         string toscene = e1.Attribute("toscene").Value;
-                        byte[] cct = getCodeByte(toscene);
-                        fs.Write(cct, 0, cct.Length);
+                        byte[] tosceneBytes = getCodeByte(toscene);
+                        fs.Write(tosceneBytes, 0, tosceneBytes.Length);
 
                         //animation;
                         string animation = e1.Attribute("animation").Value;
-                        byte[] fft = getCodeByte(animation);
-                        fs.Write(fft, 0, fft.Length);
+                        byte[] animationBytes = getCodeByte(animation);
+                        fs.Write(animationBytes, 0, animationBytes.Length);
                         //code
                         string code = e1.Attribute("code").Value;
-                        byte[] tt = getCodeByte(code);
-                        fs.Write(tt, 0, tt.Length);
+                        byte[] codeBytes = getCodeByte(code);
+                        fs.Write(codeBytes, 0, codeBytes.Length);
                     }
                 }
             }
@@ -415,13 +406,12 @@ namespace SerialTouch1
             // Only whole 16-byte chunks are packed. Any leftover tail shorter than 16 bytes is not
             // sent.
             long hLength = bs.LongLength / 16;
-            int ii = 0;
-            for (ii = 0; ii < hLength; ii++)
+            for (int i = 0; i < hLength; i++)
             {
                 // Each packet is a 7 header byte followed by 16 data bytes. The loop index times
                 // 16 gives the source offset.
                 byte[] dd = new byte[17];
-                Array.Copy(bs, ii * 16, dd, 1, 16);
+                Array.Copy(bs, i * 16, dd, 1, 16);
                 dd[0] = 7;
                 bb.Add(dd);
             }
@@ -438,17 +428,12 @@ namespace SerialTouch1
         {
             if (picString == "")
             {
-                byte[] b0 = new byte[2] { 0xff, 0xff };
-                return b0;
+                return new byte[2] { 0xff, 0xff };
             }
             else
             {
                 short s = Convert.ToInt16(picString);
-                byte[] y = BitConverter.GetBytes(s);
-                byte[] yy = new byte[2];
-                yy[0] = y[0];
-                yy[1] = y[1];
-                return y;
+                return BitConverter.GetBytes(s);
             }
 
         }
@@ -480,8 +465,7 @@ namespace SerialTouch1
             codeString = codeString.Replace(" ", "");
             if (codeString == "")
             {
-                byte[] b0 = new byte[2] { 0xff, 0xff };
-                return b0;
+                return new byte[2] { 0xff, 0xff };
             }
             else
             {
@@ -511,10 +495,9 @@ namespace SerialTouch1
         /// </summary>
         public static void updateXML(string sceneId, string fileName)
         {
-            string _id = sceneId;
             XElement xe = XElement.Load(fileName);
             IEnumerable<XElement> es = from scenes in xe.Descendants("scene")
-                                       where scenes.Attribute("id").Value == _id
+                                       where scenes.Attribute("id").Value == sceneId
                                        select scenes;
             if (es == null)
                 return;
